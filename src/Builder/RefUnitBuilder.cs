@@ -1,0 +1,6 @@
+namespace RUF.Builder
+{
+    public partial class RefUnitBuilder : IRefUnitBuilder
+    {
+    }
+}
