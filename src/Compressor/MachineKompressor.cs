@@ -12,11 +12,9 @@ namespace RUF.Compressor
     {
         #region Конструкторы
         public CapacityCompressor() { }
-        /// <summary>
-        /// Ignores all arguments; the object keeps default values.
-        /// </summary>
-        public CapacityCompressor(decimal _capacityIceM, string _freonIceM, int _tBoilingIceM, int _tKondIceM, int _tOverHIceM, int _tSuperCIceM) {
-            
+        public CapacityCompressor(decimal _capacityIceM, string _freonIceM, int _tBoilingIceM, int _tKondIceM, int _tOverHIceM, int _tSuperCIceM)
+            : this(_capacityIceM, new Gas.FreonGas { Type = _freonIceM }, new Temperatur.TBoiling { TempValue = _tBoilingIceM }, new Temperatur.TKondensation { TempValue = _tKondIceM },
+                  new Temperatur.TOverheating { TempValue = _tOverHIceM }, new Temperatur.TSupercooling { TempValue = _tSuperCIceM }) {
         }
         public CapacityCompressor(decimal _capacityIceM, Gas.IGas _freonIceM, Temperatur.ITemperatur _tBoilingIceM, Temperatur.ITemperatur _tKondIceM, Temperatur.ITemperatur _tOverHIceM, Temperatur.ITemperatur _tSuperCIceM) {
             CapacityValue = _capacityIceM;

@@ -39,8 +39,6 @@ namespace RUF.Factories {
 
         #region Методы для работы
         public void CapacityInfo(decimal _capacityIceM, string _freonIceM, int _tBoilingIceM, int _tKondIceM, int _tOverHIceM, int _tSuperCIceM) {
-            // This constructor overload sets nothing, so capacity and temperatures stay zero or
-            // null and later marking fails.
             _capacityCompressor = new CapacityCompressor(_capacityIceM, _freonIceM, _tBoilingIceM, _tKondIceM, _tOverHIceM, _tSuperCIceM);
         }
         public void CapacityInfo(ICapacityCompressor _cap) {

@@ -30,11 +30,11 @@ public class RefUnitTests
         new RefUnitOption(1, "Group", 1, "", true, new List<IUnitSubOption> { Sub(10, 1, "A"), Sub(11, 1, "B") })
     };
 
-    static IRefUnit Unit(IFamilyOfUnit family, List<IUnitOption> options)
+    static IRefUnit Unit(IFamilyOfUnit family, List<IUnitOption> options, Action<IRefUnitsFactory> capacityInfo = null)
     {
         IRefUnitsFactory f = new RefUnitFactory();
         f.SetFamilyOfUnit(family);
-        f.CapacityInfo(Capacity(12.5m));
+        (capacityInfo ?? (x => x.CapacityInfo(Capacity(12.5m))))(f);
         f.IncludeComprInfo(1, "Compressor X", "X", new CompressorManufacturer(), 10m, 400, 30m, "1:1");
         f.SetNumberOfCompessors(2);
         f.IncludeOptions(options);
@@ -127,6 +127,15 @@ public class RefUnitTests
         Assert.Equal("AB.N10-0250-2xX-K45", unit.UnitFullMarking);
         Assert.Equal((25.0m, 20m, 11.4m), (unit.UnitCapacity, unit.UnitCurrent, unit.UnitElectricPower));
         Assert.Equal("NA.N10-0250-2xX-K45", Unit(null, new List<IUnitOption>()).UnitMarking);
+    }
+
+    [Fact]
+    public void RefUnitFactory_FromRawValues_MarksLikeACapacityRecord()
+    {
+        IRefUnit unit = Unit(Family("AB"), new List<IUnitOption>(), f => f.CapacityInfo(12.5m, "R404A", -10, 45, 10, 5));
+
+        Assert.Equal("AB.N10-0250-2xX-K45", unit.UnitMarking);
+        Assert.Equal(25.0m, unit.UnitCapacity);
     }
     #endregion
 
