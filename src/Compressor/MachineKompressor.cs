@@ -128,10 +128,6 @@ namespace RUF.Compressor
         #region КОНСТРУКТОРЫ
 
         #region Конструктор создания нового компрессора с известными параметрами
-        /// <summary>
-        /// This constructor does not hook BindingFamilys changes, so NamesBindingFamilys is not
-        /// refreshed for compressors built here.
-        /// </summary>
         public IceMachine(ICapacityCompressor _capacityIceM, int _id, string _fName, string _shName, IManufacturer _manuf, decimal _maxCurr, int _voltage, decimal _volPerf, string _windRat) {
             MachineCapacity = _capacityIceM;
             ID = _id;
@@ -142,6 +138,7 @@ namespace RUF.Compressor
             Voltage = _voltage;
             VolumPerf = _volPerf;
             WindingRatio = _windRat;
+            BindingFamilys.CollectionChanged += CheckBindFamCollection;
         }
         #endregion
 
@@ -162,9 +159,13 @@ namespace RUF.Compressor
                     return _binFamily = new System.Collections.ObjectModel.ObservableCollection<IFamilyOfUnit>();
                 return _binFamily;
             }
-            // Replacing the collection drops the change handler and raises no notification.
+            // Replacing the collection moves the change handler to the new one.
             set {
+                if (_binFamily != null) _binFamily.CollectionChanged -= CheckBindFamCollection;
                 _binFamily = value;
+                if (_binFamily != null) _binFamily.CollectionChanged += CheckBindFamCollection;
+                OnPropertyChanged();
+                OnPropertyChanged("NamesBindingFamilys");
             }
         }
 
@@ -222,11 +223,10 @@ namespace RUF.Compressor
 
         public IManufacturer Manufacturer {
             get {
-                // Returns a new blank manufacturer on each read without storing it, so edits to it
-                // are lost.
+                // A machine with none set gets a blank manufacturer, kept so that edits to it stay.
                 if (_manufacturer == null) {
                     IManufacturer MF = new CompressorManufacturer();
-                    return MF;
+                    return _manufacturer = MF;
                 }
                 return _manufacturer;
             }

@@ -28,8 +28,8 @@ namespace RUF.RefUnitsFamily
         }
         public FamilyOfUnit(List<IUnitSubOption> _bindingSubOptions)
         {
+            // The setter attaches the change handler.
             BindingSubOptions = new ObservableCollection<IUnitSubOption>(_bindingSubOptions);
-            BindingSubOptions.CollectionChanged += OnChangeBindingOptionsList;
         }
         private void OnChangeBindingOptionsList(object sender, NotifyCollectionChangedEventArgs e)
         {
@@ -63,12 +63,14 @@ namespace RUF.RefUnitsFamily
                     return _bindingSubOptions = new ObservableCollection<IUnitSubOption>();
                 return _bindingSubOptions;
             }
-            // Assigning a new collection does not move the CollectionChanged handler, so changes
-            // to the new collection no longer refresh NamesBindingSubOptions.
+            // Assigning a new collection moves the CollectionChanged handler to it.
             set
             {
+                if (_bindingSubOptions != null) _bindingSubOptions.CollectionChanged -= OnChangeBindingOptionsList;
                 _bindingSubOptions = value;
+                if (_bindingSubOptions != null) _bindingSubOptions.CollectionChanged += OnChangeBindingOptionsList;
                 OnPropertyChanged();
+                OnPropertyChanged("NamesBindingSubOptions");
             }
         }
         /// <summary>

@@ -41,8 +41,8 @@ namespace RUF.RefUnitsFamily
 
             UnitOptions = new ObservableCollection<IUnitOption>(includeOptions);
 
-            // Subscribes to every sub-option so enabling or disabling one refreshes OptionMarking
-            // and CountEnabledOptions.
+            // Subscribes to every sub-option so enabling or disabling one refreshes OptionMarking,
+            // CountEnabledOptions and UnitFullMarking.
             foreach(IUnitOption opt in UnitOptions) {
                 foreach(IUnitSubOption sopt in opt.SubOptionList) {
                     sopt.EnabledChanged += OnOptionEnabledChange;
@@ -52,13 +52,11 @@ namespace RUF.RefUnitsFamily
             CatalogInfo = catalogInfo;
         }
 
-        /// <summary>
-        /// Only these two names are raised; UnitFullMarking is not notified.
-        /// </summary>
         private void OnOptionEnabledChange()
         {
             OnPropertyChanged("OptionMarking");
             OnPropertyChanged("CountEnabledOptions");
+            OnPropertyChanged("UnitFullMarking");
         }
 
         public string UnitFamily

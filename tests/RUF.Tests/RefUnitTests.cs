@@ -151,7 +151,7 @@ public class RefUnitTests
         Assert.Equal("OPT(A)", unit.OptionMarking);
         Assert.Equal("AB.N10-0250-2xX-K45 OPT(A)", unit.UnitFullMarking);
         Assert.Equal(1, unit.CountEnabledOptions);
-        Assert.Equal(new[] { "OptionMarking", "CountEnabledOptions" }, changed);
+        Assert.Equal(new[] { "OptionMarking", "CountEnabledOptions", "UnitFullMarking" }, changed);
     }
 
     [Fact]
