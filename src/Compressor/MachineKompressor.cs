@@ -224,10 +224,8 @@ namespace RUF.Compressor
         public IManufacturer Manufacturer {
             get {
                 // A machine with none set gets a blank manufacturer, kept so that edits to it stay.
-                if (_manufacturer == null) {
-                    IManufacturer MF = new CompressorManufacturer();
-                    return _manufacturer = MF;
-                }
+                if (_manufacturer == null)
+                    return _manufacturer = new CompressorManufacturer();
                 return _manufacturer;
             }
             set {

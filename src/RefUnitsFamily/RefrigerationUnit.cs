@@ -121,9 +121,7 @@ namespace RUF.RefUnitsFamily
                 {
                     // Option text is appended only when at least one group is enabled; otherwise
                     // the marking stands alone.
-                    bool _isEnable = UnitOptions.FirstOrDefault(opten => opten.IsEnable == true) != null;
-
-                    if (_isEnable)
+                    if (UnitOptions.FirstOrDefault(opten => opten.IsEnable == true) != null)
                     {
                         unitFullName.Append(" ");
                         unitFullName.Append(OptionMarking);
