@@ -37,7 +37,7 @@ namespace RUF.RefUnitsFamily
             // Example: series "AB", boiling -10, capacity 12.5, two compressors "X", condensing 45
             // gives "AB.N10-0250-2xX-K45"; capacity times count times 10 must fit Int16 or Convert
             // throws OverflowException.
-            UnitMarking = $"{UnitFamily}.N{Math.Abs(IncludeCompressor.MachineCapacity.TBoilingIceM.TempValue)}-{Convert.ToInt16((IncludeCompressor.MachineCapacity.CapacityValue * Convert.ToDecimal(NumberOfCompressors) * 10)):0000}-{NumberOfCompressors}x{IncludeCompressor.ShortName}-K{IncludeCompressor.MachineCapacity.TKondIceM.TempValue}".Replace(",", ".");
+            UnitMarking = $"{UnitFamily}.N{Math.Abs(IncludeCompressor.MachineCapacity.TBoilingIceM.TempValue)}-{Convert.ToInt16(IncludeCompressor.MachineCapacity.CapacityValue * NumberOfCompressors * 10):0000}-{NumberOfCompressors}x{IncludeCompressor.ShortName}-K{IncludeCompressor.MachineCapacity.TKondIceM.TempValue}".Replace(",", ".");
 
             UnitOptions = new ObservableCollection<IUnitOption>(includeOptions);
 
