@@ -10,7 +10,7 @@ namespace RUF.Builder
     /// Makes the units of named families from the catalogue the caller loaded: one unit for each
     /// compressor bound to a family of that name, with the option groups bound to that family.
     /// </summary>
-    public partial class RefUnitBuilder : IRefUnitBuilder
+    public class RefUnitBuilder : IRefUnitBuilder
     {
         private List<IIceMachine> _iceMachines;
         private List<IUnitOption> _unitOptions;
